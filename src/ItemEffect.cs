@@ -1,0 +1,8 @@
+using UnityEngine;
+
+public enum ItemEffect
+{
+	Pulsing,
+	Fade,
+	None
+}

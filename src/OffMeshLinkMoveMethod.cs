@@ -1,0 +1,9 @@
+using UnityEngine;
+
+public enum OffMeshLinkMoveMethod
+{
+	Teleport,
+	NormalSpeed,
+	Parabola,
+	Curve
+}
