@@ -27,7 +27,7 @@ public class hit_enn_boss : MonoBehaviour
     public GameObject to_hit;
     public Vector3 bullet;
     public int force_active;
-    public int vieti;
+    public int vieti = 5;
 
 
 
@@ -58,18 +58,34 @@ public class hit_enn_boss : MonoBehaviour
 
         if (collision.tag == ("glont_ego"))
         {
-
-
+            if (once == 0)
+            {
+                once = 1;
+                bullet = collision.transform.forward;
+                vieti = vieti - 1;
+                if (vieti <= 0)
+                {
+                    inert = 1;
+                }
+                Destroy(collision.gameObject);
+            }
         }
 
 
 
         if (collision.tag == ("glont_big"))
         {
-
-
-
-
+            if (once == 0)
+            {
+                once = 1;
+                bullet = collision.transform.forward;
+                vieti = vieti - 1;
+                if (vieti <= 0)
+                {
+                    inert = 1;
+                }
+                Destroy(collision.gameObject);
+            }
         }
 
 

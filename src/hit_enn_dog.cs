@@ -157,8 +157,8 @@ public class hit_enn_dog : MonoBehaviour
 
                 ost2.transform.Find("ego_mesh").GetComponent<Renderer>().material.mainTexture = transform.parent.gameObject.GetComponent<zbb_dog>().myT;
 
-                DestroyImmediate(oasele.transform.Find("Bip001/Bip001 Pelvis/Bip001 Spine/Bip001 Spine1").GetComponent<CharacterJoint>(), true);
-                DestroyImmediate(oasele.transform.Find("Bip001/Bip001 Pelvis/Bip001 Spine/Bip001 Spine1/Bip001 Spine2/Bip001 Neck/Bip001 Head").GetComponent<CharacterJoint>(), true);
+                DestroyImmediate(ost2.transform.Find("Bip001/Bip001 Pelvis/Bip001 Spine/Bip001 Spine1").GetComponent<CharacterJoint>(), true);
+                DestroyImmediate(ost2.transform.Find("Bip001/Bip001 Pelvis/Bip001 Spine/Bip001 Spine1/Bip001 Spine2/Bip001 Neck/Bip001 Head").GetComponent<CharacterJoint>(), true);
 
                 Invoke("treci", 2f);
 

@@ -57,18 +57,26 @@ public class hit_enn_soldier : MonoBehaviour
 
         if (collision.tag == ("glont_ego"))
         {
-
-
+            if (once == 0)
+            {
+                once = 1;
+                bullet = collision.transform.forward;
+                inert = 1;
+                Destroy(collision.gameObject);
+            }
         }
 
 
 
         if (collision.tag == ("glont_big"))
         {
-
-
-
-
+            if (once == 0)
+            {
+                once = 1;
+                bullet = collision.transform.forward;
+                inert = 1;
+                Destroy(collision.gameObject);
+            }
         }
 
 

@@ -1,0 +1,28 @@
+using UnityEngine;
+
+public class boat_rot : MonoBehaviour
+{
+	public float px;
+	public float py;
+	public float pz;
+	public float onceMove;
+	public float edge_up;
+	public float edge_down;
+	public float rata;
+	public float viteza;
+
+	float eotY_ini;
+	float eotY;
+
+	void Start ()
+	{
+		eotY_ini = transform.localEulerAngles.y;
+	}
+
+	void Update ()
+	{
+		// py degrees a frame: 0.2 or -0.2 while a crane button is held, 0.03 once the crane starts.
+		eotY = eotY + py;
+		transform.localEulerAngles = new Vector3(0, eotY_ini + eotY, 0);
+	}
+}

@@ -1,0 +1,3 @@
+using UnityEngine;
+
+public class bones_en_control : bones_zb_control {}

@@ -1,0 +1,22 @@
+using UnityEngine;
+
+public class cam_fix : MonoBehaviour {
+
+	/// <summary>
+	/// Width and height of this view; butt_esc_view sets 0 (hidden) or 0.5.
+	/// </summary>
+	public float marime;
+
+	Camera cam;
+
+	void Start () {
+		cam = GetComponent<Camera>();
+	}
+
+	void Update () {
+		Rect r = cam.rect;
+		r.width = marime;
+		r.height = marime;
+		cam.rect = r;
+	}
+}

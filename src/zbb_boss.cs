@@ -1,0 +1,3 @@
+using UnityEngine;
+
+public class zbb_boss : zbb_dog {}

@@ -1,0 +1,44 @@
+using System;
+using System.Reflection;
+using UnityEngine;
+using UnityEngine.EventSystems;
+using Xunit;
+
+// The engine and the scripts keep statics, so tests run one at a time.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+/// <summary>Empties the engine and puts every script's statics back to their first values; helpers to build a scene.</summary>
+public abstract class GameTest
+{
+    protected GameTest(string scene = "no_1")
+    {
+        EngineHost.Reset(scene);
+        foreach (Type t in typeof(orientare_0).Assembly.GetTypes())
+        {
+            foreach (FieldInfo f in t.GetFields(BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic))
+                if (!f.IsLiteral && !f.IsInitOnly) f.SetValue(null, f.FieldType.IsValueType ? Activator.CreateInstance(f.FieldType) : null);
+            t.TypeInitializer?.Invoke(null, null);
+        }
+    }
+
+    protected static readonly PointerEventData pointer = new PointerEventData();
+
+    /// <summary>A UI object as a canvas holds it.</summary>
+    protected static GameObject Ui(string name, params Type[] components)
+    {
+        var g = new GameObject(name, typeof(RectTransform));
+        foreach (Type t in components) g.AddComponent(t);
+        return g;
+    }
+
+    /// <summary>An object with a box collider at a position.</summary>
+    protected static GameObject Box(string name, Vector3 position, bool trigger = false, string tag = "Untagged")
+    {
+        var g = new GameObject(name) { tag = tag };
+        g.transform.position = position;
+        g.AddComponent<BoxCollider>().isTrigger = trigger;
+        return g;
+    }
+
+    protected static void Child(GameObject child, GameObject parent) { child.transform.parent = parent.transform; }
+}
