@@ -1,4 +1,7 @@
 using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Linq;
 using System.Reflection;
 using UnityEngine;
 using UnityEngine.EventSystems;
@@ -10,15 +13,15 @@ using Xunit;
 /// <summary>Empties the engine and puts every script's statics back to their first values; helpers to build a scene.</summary>
 public abstract class GameTest
 {
+    static readonly List<(FieldInfo field, object value)> firstValues = typeof(orientare_0).Assembly.GetTypes()
+        .SelectMany(t => t.GetFields(BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic))
+        .Where(f => !f.IsLiteral && !f.IsInitOnly).Select(f => (f, f.GetValue(null))).ToList();
+
     protected GameTest(string scene = "no_1")
     {
         EngineHost.Reset(scene);
-        foreach (Type t in typeof(orientare_0).Assembly.GetTypes())
-        {
-            foreach (FieldInfo f in t.GetFields(BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic))
-                if (!f.IsLiteral && !f.IsInitOnly) f.SetValue(null, f.FieldType.IsValueType ? Activator.CreateInstance(f.FieldType) : null);
-            t.TypeInitializer?.Invoke(null, null);
-        }
+        foreach (var (field, value) in firstValues)
+            field.SetValue(null, value is IList ? Activator.CreateInstance(value.GetType()) : value);
     }
 
     protected static readonly PointerEventData pointer = new PointerEventData();
