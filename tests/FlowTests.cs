@@ -35,7 +35,6 @@ public class FlowTests : GameTest
 
     static void Picks()
     {
-        (my_var_0_max, my_var_3_max, my_var_4_max) = (16, 100, 1200);
         Zone<ammo_0_pick>("ammo", 0); Zone<med_0_pick>("med", 0); Zone<points_1_pick>("pts", 0);
     }
 
@@ -66,7 +65,6 @@ public class FlowTests : GameTest
     public void PickupsAddAmmoHealthAndPoints()
     {
         ego = Box("Capsule", new Vector3(-50, 0, 0), false, "ego");
-        my_var_0 = 10;
         Picks();
         EngineHost.Frame();
         Go(0);
@@ -144,7 +142,6 @@ public class LastLevelsTests : GameTest
     [Fact]
     public void ObjectiveArmsTheCountdownAndTheEndZoneStopsIt()
     {
-        react.sec = 18100;
         var r = Nuke();
         var t = r.textTimer_sec;
         Assert.Equal((1f, 1, 0f), (react.start_count, points_0_pick.final_declansat, FlowTests.Y(t)));
