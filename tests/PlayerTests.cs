@@ -9,8 +9,6 @@ public class PlayerTests : GameTest
 
     static GameObject Ego()
     {
-        orientare_0.game_mode = "move";
-        parametrii_ego.my_var_0 = 10;
         parametrii_ego.my_var_3 = 100;
         Box("ground", -up).transform.localScale = new Vector3(100, 1, 100);
         var e = new GameObject("ego", typeof(Rigidbody), typeof(AudioSource), typeof(orientare_0), typeof(sunete_walk_reload));
