@@ -56,7 +56,7 @@ public class hit_enn_boss : MonoBehaviour
 
 
 
-        if (collision.tag == ("glont_ego"))
+        if (collision.tag == ("glont_ego") || collision.tag == ("glont_big"))
         {
             if (once == 0)
             {
@@ -75,17 +75,10 @@ public class hit_enn_boss : MonoBehaviour
 
         if (collision.tag == ("glont_big"))
         {
-            if (once == 0)
-            {
-                once = 1;
-                bullet = collision.transform.forward;
-                vieti = vieti - 1;
-                if (vieti <= 0)
-                {
-                    inert = 1;
-                }
-                Destroy(collision.gameObject);
-            }
+
+
+
+
         }
 
 

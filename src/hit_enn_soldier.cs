@@ -55,7 +55,7 @@ public class hit_enn_soldier : MonoBehaviour
 
 
 
-        if (collision.tag == ("glont_ego"))
+        if (collision.tag == ("glont_ego") || collision.tag == ("glont_big"))
         {
             if (once == 0)
             {
@@ -70,13 +70,10 @@ public class hit_enn_soldier : MonoBehaviour
 
         if (collision.tag == ("glont_big"))
         {
-            if (once == 0)
-            {
-                once = 1;
-                bullet = collision.transform.forward;
-                inert = 1;
-                Destroy(collision.gameObject);
-            }
+
+
+
+
         }
 
 
