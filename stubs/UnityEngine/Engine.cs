@@ -94,7 +94,7 @@ namespace UnityEngine
         internal static void Step(Coroutine c)
         {
             coroutines.Remove(c);
-            if (c.owner.dead || !c.routine.MoveNext()) { c.done = true; return; }
+            if (c.owner.dead || !c.routine.MoveNext()) return;
             c.resumeAt = c.routine.Current is WaitForSeconds w ? now + w.seconds : now + 1 / 60.0;
             coroutines.Add(c);
         }

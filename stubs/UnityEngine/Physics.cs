@@ -27,7 +27,7 @@ namespace UnityEngine
         }
     }
 
-    public enum ForceMode { Force = 0, Impulse = 1, VelocityChange = 2, Acceleration = 5 }
+    public enum ForceMode { Force = 0, Impulse = 1 }
 
     [System.Flags]
     public enum RigidbodyConstraints
@@ -36,18 +36,16 @@ namespace UnityEngine
         FreezeRotationX = 16, FreezeRotationY = 32, FreezeRotationZ = 64
     }
 
-    /// <summary>Moves by its velocity each frame unless kinematic; there is no gravity; frozen axes stay.</summary>
+    /// <summary>Moves by its velocity each frame unless kinematic; its mass is 1; there is no gravity; frozen axes stay.</summary>
     public class Rigidbody : Component
     {
         public Vector3 velocity;
         public bool isKinematic;
-        public float mass = 1f;
         public RigidbodyConstraints constraints;
 
         public void AddForce(Vector3 force, ForceMode mode = ForceMode.Force)
         {
-            if (mode == ForceMode.Force || mode == ForceMode.Impulse) force = force / mass;
-            velocity = velocity + (mode == ForceMode.Force || mode == ForceMode.Acceleration ? force * Time.deltaTime : force);
+            velocity = velocity + (mode == ForceMode.Force ? force * Time.deltaTime : force);
         }
 
         internal void Move()
