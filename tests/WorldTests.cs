@@ -212,9 +212,6 @@ public class WorldTests : GameTest
         Assert.True(agent.destination == d);
         E.Run(2);
         Assert.True(agent.destination != d && agent.destination.magnitude <= 5);
-        // GameTest's reset leaves static initializers unrun.
-        NavMeshSourceTag.m_Meshes = new List<MeshFilter>();
-        NavMeshSourceTag.m_Terrains = new List<Terrain>();
         var mf = Add<MeshFilter>("m");
         mf.sharedMesh = new Mesh();
         var ter = Add<Terrain>("ter");

@@ -52,6 +52,7 @@ namespace UnityEngine
         }
 
         public GameObject gameObject { get { return this; } }
+        public bool activeSelf { get { return activeSelfValue; } }
         public bool activeInHierarchy { get { return activeSelfValue && (transform.parent == null || transform.parent.gameObject.activeInHierarchy); } }
 
         public void SetActive(bool value)
