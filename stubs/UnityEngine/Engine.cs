@@ -82,7 +82,8 @@ namespace UnityEngine
             foreach (Component c in Live())
                 if (c is MonoBehaviour b) { if (b.started && !b.dead) Send(b, "Update"); }
                 else c.Tick();
-            for (var due = invokes.Where(i => Due(i.due)).OrderBy(i => i.due).ToList(); due.Count > 0; due = invokes.Where(i => Due(i.due)).OrderBy(i => i.due).ToList())
+            List<(MonoBehaviour target, string method, double due)> due;
+            while ((due = invokes.Where(i => Due(i.due)).OrderBy(i => i.due).ToList()).Count > 0)
                 foreach (var i in due) { invokes.Remove(i); if (!i.target.dead) Send(i.target, i.method); }
             foreach (Coroutine c in coroutines.ToList()) if (Due(c.resumeAt)) Step(c);
             foreach (MonoBehaviour b in Live().OfType<MonoBehaviour>()) if (b.started && !b.dead) Send(b, "LateUpdate");
