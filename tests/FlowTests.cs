@@ -23,8 +23,7 @@ public class FlowTests : GameTest
 
     internal static void Level()
     {
-        foreach (string n in new[] { "inside", "start", "crane_left", "crane_right", "03_text_time_sec" }) Ui(n, typeof(Text));
-        Ui("01_manager_hud", typeof(manager_hud_script));
+        Hud();
         Ui("perdea", typeof(Image));
         note = Ui("atentionare", typeof(Text)).GetComponent<Text>();
         ego = Box("Capsule", new Vector3(-50, 0, 0), false, "ego");

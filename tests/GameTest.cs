@@ -43,5 +43,12 @@ public abstract class GameTest
         return g;
     }
 
+    /// <summary>"01_manager_hud" and the panels its Start looks up.</summary>
+    protected static void Hud()
+    {
+        foreach (string n in new[] { "inside", "start", "crane_left", "crane_right", "03_text_time_sec" }) Ui(n, typeof(UnityEngine.UI.Text));
+        Ui("01_manager_hud", typeof(manager_hud_script));
+    }
+
     protected static void Child(GameObject child, GameObject parent) { child.transform.parent = parent.transform; }
 }

@@ -18,12 +18,6 @@ public class MenuTests : GameTest
 
     static void Col(GameObject b, Color c) { Assert.Equal(c, b.GetComponent<Image>().color); Assert.Equal(c, Tx(b).color); }
 
-    static void Hud()
-    {
-        foreach (var n in new[] { "inside", "start", "crane_left", "crane_right", "03_text_time_sec" }) Ui(n);
-        Ui("01_manager_hud", typeof(manager_hud_script));
-    }
-
     [Theory]
     [InlineData(typeof(butt_start), "x", 0.5f)]
     [InlineData(typeof(butt_single), "x", 0.5f)]
