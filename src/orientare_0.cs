@@ -71,7 +71,6 @@ public class orientare_0 : MonoBehaviour {
 				if (atack == 1) {
 					melee_ego.once = 0;
 				}
-				mode_hit = 0;
 			}
 
 			// Each biting dog takes 1 health a frame; at 0 the ego is dead.
@@ -80,6 +79,10 @@ public class orientare_0 : MonoBehaviour {
 				parametrii_ego.my_var_3 = 0;
 				pauza = 1;
 			}
+		} else {
+			GetComponent<sunete_walk_reload>().pasi = 0;
 		}
+		// A press is handled in the frame it comes or dropped.
+		mode_hit = 0;
 	}
 }

@@ -164,6 +164,37 @@ public class PlayerTests : GameTest
     }
 
     [Fact]
+    public void AGroundSeamKeepsTheJumpAndTheSteps()
+    {
+        var e = Ego();
+        Box("ground_2", new Vector3(0, -1, 100)).transform.localScale = new Vector3(100, 1, 100);
+        e.transform.position = Vector3.forward * 45;
+        Touch("butt_foreward");
+        EngineHost.Run(1);
+        Assert.True(e.GetComponent<AudioSource>().loop);
+        Touch("butt_panel");
+        EngineHost.Frame();
+        Assert.Equal(8, e.GetComponent<Rigidbody>().velocity.y);
+    }
+
+    [Fact]
+    public void PauseSilencesTheStepsAndDropsAFirePress()
+    {
+        var e = Ego();
+        Touch("butt_fight");
+        Touch("butt_foreward");
+        EngineHost.Run(0.5f);
+        orientare_0.pauza = 2;
+        Touch("butt_hit");
+        EngineHost.Frame();
+        Assert.False(e.GetComponent<AudioSource>().loop);
+        orientare_0.pauza = 0;
+        Touch("butt_foreward", false);
+        EngineHost.Frame();
+        Assert.Equal(10, parametrii_ego.my_var_0);
+    }
+
+    [Fact]
     public void PauseRefusesModeSwitchesButPick()
     {
         Ego();
