@@ -58,17 +58,14 @@ public class hit_enn_boss : MonoBehaviour
 
         if (collision.tag == ("glont_ego") || collision.tag == ("glont_big"))
         {
-            if (once == 0)
+            // Every bullet that enters counts once: it is destroyed here.
+            bullet = collision.transform.forward;
+            vieti = vieti - 1;
+            if (vieti <= 0)
             {
-                once = 1;
-                bullet = collision.transform.forward;
-                vieti = vieti - 1;
-                if (vieti <= 0)
-                {
-                    inert = 1;
-                }
-                Destroy(collision.gameObject);
+                inert = 1;
             }
+            Destroy(collision.gameObject);
         }
 
 

@@ -2,43 +2,23 @@ using UnityEngine;
 
 public class hit_enn_zombie : MonoBehaviour
 {
-	public int once;
 	public int inert;
 	/// <summary>
 	/// Two bullets take a zombie down.
 	/// </summary>
 	public int vieti = 2;
 
-	void Start ()
-	{
-		once = 0;
-	}
-
 	void OnTriggerEnter(Collider collision)
 	{
 		if (collision.tag == ("glont_ego") || collision.tag == ("glont_big"))
 		{
-			if (once == 0)
+			// Every bullet that enters counts once: it is destroyed here.
+			vieti = vieti - 1;
+			if (vieti <= 0)
 			{
-				once = 1;
-				vieti = vieti - 1;
-				if (vieti <= 0)
-				{
-					inert = 1;
-				}
-				Destroy(collision.gameObject);
+				inert = 1;
 			}
-		}
-	}
-
-	/// <summary>
-	/// Clears once when a bullet of either tag leaves.
-	/// </summary>
-	void OnTriggerExit(Collider collision)
-	{
-		if (collision.tag == ("glont_ego") || collision.tag == ("glont_big"))
-		{
-			once = 0;
+			Destroy(collision.gameObject);
 		}
 	}
 

@@ -63,14 +63,12 @@ public class EnemyTests : GameTest
     }
 
     [Fact]
-    public void ZombieNeedsTwoBulletsCountedOncePerOverlapThenRagdollsAndGoes()
+    public void ZombieNeedsTwoBulletsThenRagdollsAndGoes()
     {
         new GameObject("Capsule");
         var z = Zombie();
         var main = z.main;
         F();
-        // a pair in one overlap counts once
-        Box("b", V(0), true, "glont_ego");
         Shoot(V(0));
         Assert.Equal(0, z.inert);
         Shoot(V(0));
@@ -181,10 +179,12 @@ public class EnemyTests : GameTest
         Touch();
         Assert.Equal(0, parametrii_ego.my_var_3);
         Assert.Equal(1, orientare_0.pauza);
+        h.once = 1;
         for (int i = 0; i < 4; i++) Shoot(V(0));
         Assert.Equal(0, h.inert);
         Shoot(V(0));
-        Assert.Equal(1, h.inert);
+        // a destroyed bullet sends no OnTriggerExit
+        Assert.Equal((1, 1), (h.inert, h.once));
         F(3);
         Assert.Equal(new Vector3(0, 120, 120), h.to_hit.GetComponent<Rigidbody>().velocity);
         Assert.False(h);

@@ -96,7 +96,8 @@ namespace UnityEngine
 
         /// <summary>
         /// Moves the rigidbodies, then sends OnTriggerEnter, OnTriggerStay and OnTriggerExit for overlapping pairs where
-        /// either is a trigger (a pair ends when one side leaves or is destroyed), and OnCollisionEnter for other new overlaps where one has a Rigidbody, to both objects.
+        /// either is a trigger (a pair ends when one side leaves or is destroyed; as in Unity, only a pair whose sides both
+        /// stay alive and active sends OnTriggerExit), and OnCollisionEnter for other new overlaps where one has a Rigidbody, to both objects.
         /// Colliders of the same Rigidbody never touch.
         /// </summary>
         internal static void Step()
@@ -117,8 +118,9 @@ namespace UnityEngine
                     if (trigger) { string m = was ? "OnTriggerStay" : "OnTriggerEnter"; Tell(a, m, b); Tell(b, m, a); }
                     else if (!was) { Tell(a, "OnCollisionEnter", new Collision { collider = b }); Tell(b, "OnCollisionEnter", new Collision { collider = a }); }
                 }
+            var live = new HashSet<Collider>(all);
             foreach (var (a, b) in touching.Where(p => !now.Contains(p)).ToList())
-                if (a.isTrigger || b.isTrigger) { Tell(a, "OnTriggerExit", b); Tell(b, "OnTriggerExit", a); }
+                if ((a.isTrigger || b.isTrigger) && live.Contains(a) && live.Contains(b)) { Tell(a, "OnTriggerExit", b); Tell(b, "OnTriggerExit", a); }
             touching.Clear();
             touching.UnionWith(now);
         }
