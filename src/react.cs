@@ -56,6 +56,7 @@ public class react : MonoBehaviour
         textTimer_sec = GameObject.Find("03_text_time_sec").GetComponent<Text>();
         textTimer_sec.text = "000";
         start_count = 0f;
+        sec = 18100;
 
     }
 

@@ -152,15 +152,21 @@ public class LastLevelsTests : GameTest
     }
 
     [Fact]
-    public void CountdownAtZeroSpawnsTheNuke()
+    public void CountdownAtZeroSpawnsTheNukeAndAReplayCountsAgain()
     {
-        react.sec = 6;
         Nuke();
+        react.sec = 4;
         EngineHost.Frame();
         Assert.Null(GameObject.Find("nuke_light(Clone)"));
         EngineHost.Frame();
         Assert.NotNull(GameObject.Find("nuke_light(Clone)"));
         Assert.Equal((11, 0f), (orientare_0.pauza, react.start_count));
+        SceneManager.LoadScene("no_11");
+        EngineHost.Frame();
+        var t = Nuke().textTimer_sec;
+        EngineHost.Run(1);
+        Assert.Equal("179", t.text);
+        Assert.Null(GameObject.Find("nuke_light(Clone)"));
     }
 
     [Fact]
