@@ -5,7 +5,7 @@ public class cam_fix : MonoBehaviour {
 	/// <summary>
 	/// Width and height of this view; butt_esc_view sets 0 (hidden) or 0.5.
 	/// </summary>
-	public float marime;
+	public float marime = 0.5f;
 
 	Camera cam;
 

@@ -149,6 +149,7 @@ public class WorldTests : GameTest
         Near(F("mini").position, V(3, 0, 4));
         Near(F("map_ego").position, V(3, 7, 4));
         Near(F("icon").position, V(3, 12, 4));
+        Assert.Equal(0.5f, fix.rect.width);
         foreach (float w in new[] { 0, 0.5f, 0 })
         {
             esc.OnPointerDown(pointer); E.Frame();
