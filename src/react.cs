@@ -101,8 +101,8 @@ public class react : MonoBehaviour
         GameObject muzzle = Instantiate(prefabMuzzle, to_shoot.position, to_shoot.rotation);
     }
 
-    // Update is called once per frame
-    void Update()
+    // FixedUpdate runs 50 times a second whatever the frame rate, so sec drops 100 a second
+    void FixedUpdate()
     {
         if (start_count == 1)
         {

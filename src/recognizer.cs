@@ -23,7 +23,7 @@ public class recognizer : MonoBehaviour {
             snts = recDown.collider.GetComponent<env>();
        
             // once stops the object from being added to move_array every frame.
-            if(once == 0)
+            if(once == 0 && snts)
             {
                 
                     snts.move_array.Add(this.gameObject);

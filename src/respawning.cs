@@ -24,7 +24,7 @@ public class respawning : MonoBehaviour {
        
             // Runs once: it flags the floor's env with has_elevator and adds this object to
             // respawn_array.
-            if(once == 0)
+            if(once == 0 && snts)
             {
                snts.has_elevator = 1; 
                 snts.respawn_array.Add(this.gameObject);

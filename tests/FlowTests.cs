@@ -145,7 +145,7 @@ public class LastLevelsTests : GameTest
         var t = r.textTimer_sec;
         Assert.Equal((1f, 1, 0f), (react.start_count, points_0_pick.final_declansat, FlowTests.Y(t)));
         EngineHost.Run(1);
-        Assert.Equal("179", t.text);
+        Assert.Equal("180", t.text);
         FlowTests.Go(10);
         EngineHost.Run(1);
         Assert.Equal(("You made it!", 1, "179", 500f), (FlowTests.note.text, my_var_5, t.text, FlowTests.Y(t)));
@@ -165,7 +165,7 @@ public class LastLevelsTests : GameTest
         EngineHost.Frame();
         var t = Nuke().textTimer_sec;
         EngineHost.Run(1);
-        Assert.Equal("179", t.text);
+        Assert.Equal("180", t.text);
         Assert.Null(GameObject.Find("nuke_light(Clone)"));
     }
 
