@@ -19,7 +19,7 @@ namespace UnityEngine
             foreach (GameObject g in Engine.objects) g.dead = true;
             Engine.objects.Clear();
             Engine.invokes.Clear(); Engine.coroutines.Clear(); Engine.destroyQueue.Clear();
-            Engine.frame = 0; Engine.fixedSteps = 0; Engine.pendingScene = null; Engine.activeScene = scene;
+            Engine.frame = 0; Engine.pendingScene = null; Engine.activeScene = scene;
             Engine.axes.Clear(); Engine.keysDown.Clear();
             Physics.touching.Clear();
             Resources.cache.Clear();
@@ -48,7 +48,7 @@ namespace UnityEngine
         internal static readonly Dictionary<string, float> axes = new Dictionary<string, float>();
         internal static readonly HashSet<KeyCode> keysDown = new HashSet<KeyCode>();
         static readonly Dictionary<(Type, string), MethodInfo> methods = new Dictionary<(Type, string), MethodInfo>();
-        internal static int frame, fixedSteps;
+        internal static int frame;
         internal static string activeScene = "", pendingScene;
         internal static bool loadingAsset;
         const double Eps = 1e-4;
@@ -78,7 +78,7 @@ namespace UnityEngine
             frame++;
             foreach (MonoBehaviour b in Live().OfType<MonoBehaviour>())
                 if (!b.started && !b.dead) { b.started = true; Send(b, "Start"); }
-            for (; fixedSteps < frame * 5 / 6; fixedSteps++)
+            for (int step = (frame - 1) * 5 / 6; step < frame * 5 / 6; step++)
                 foreach (MonoBehaviour b in Live().OfType<MonoBehaviour>()) if (b.started && !b.dead) Send(b, "FixedUpdate");
             Physics.Step();
             foreach (Component c in Live())
