@@ -4,11 +4,11 @@ public class LowPolyLaserGun : MonoBehaviour {
      
     float distanceToHitPoint;
     float skw;
-	GameObject byfw;
+	GameObject shoot_dummie;
 
     void Start () {
 	  
-      byfw = GameObject.Find("shoot_dummie_1");		
+      shoot_dummie = GameObject.Find("shoot_dummie_1");		
       // The z scale is the beam length along forward.
       GetComponent<Transform>().localScale = new Vector3(1, 1, 6);
 		
@@ -18,17 +18,17 @@ public class LowPolyLaserGun : MonoBehaviour {
 	 
      if (orientare_0.game_mode == "fight") {
 	 
-     GetComponent<Transform>().position = byfw.transform.position;
-     GetComponent<Transform>().forward = byfw.transform.forward;
-     RaycastHit transform;
+     GetComponent<Transform>().position = shoot_dummie.transform.position;
+     GetComponent<Transform>().forward = shoot_dummie.transform.forward;
+     RaycastHit hit;
 
     // The beam is drawn only while it hits something tagged "sense_enn", stretched to the hit
     // distance, e.g. 12 units away gives z scale 12. Otherwise z is 0 and it is hidden.
-    if (Physics.Raycast(GetComponent<Transform>().position, GetComponent<Transform>().forward, out transform))
+    if (Physics.Raycast(GetComponent<Transform>().position, GetComponent<Transform>().forward, out hit))
         {
-            if (transform.collider.gameObject.tag == "sense_enn")
+            if (hit.collider.gameObject.tag == "sense_enn")
             {
-                distanceToHitPoint = Vector3.Distance(GetComponent<Transform>().position, transform.point);
+                distanceToHitPoint = Vector3.Distance(GetComponent<Transform>().position, hit.point);
                 GetComponent<Transform>().localScale = new Vector3(1, 1, distanceToHitPoint);
                 
 

@@ -12,9 +12,9 @@ public class NavMeshSourceTag : MonoBehaviour {
     public static List<Terrain> m_Terrains = new List<Terrain>();
 
     void OnEnable() {
-        var tag = GetComponent<MeshFilter>();
-        if (tag != null) {
-            m_Meshes.Add(tag);
+        var mf = GetComponent<MeshFilter>();
+        if (mf != null) {
+            m_Meshes.Add(mf);
         }
 
         var terrain = GetComponent<Terrain>();
@@ -24,9 +24,9 @@ public class NavMeshSourceTag : MonoBehaviour {
     }
 
     void OnDisable() {
-        var tag = GetComponent<MeshFilter>();
-        if (tag != null) {
-            m_Meshes.Remove(tag);
+        var mf = GetComponent<MeshFilter>();
+        if (mf != null) {
+            m_Meshes.Remove(mf);
         }
 
         var terrain = GetComponent<Terrain>();
