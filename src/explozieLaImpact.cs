@@ -50,7 +50,7 @@ public class explozieLaImpact : MonoBehaviour
 
 		// The object is moved to the origin rather than destroyed, after its position and rotation
 		// are read.
-		gameObject.transform.position=new Vector3(0,0,0);
+		transform.position=new Vector3(0,0,0);
 
 
 		if (aim_text) Destroy(aim_text,0);

@@ -50,7 +50,7 @@ public class explozieLaPas : MonoBehaviour
 		var rotatien_2=transform.rotation;
 
 		// Moves the parent away, so this object must have one.
-		transform.parent.gameObject.transform.position=new Vector3(0,0,0);
+		transform.parent.position=new Vector3(0,0,0);
 
 
 		var pp=Instantiate(stars,kk,rotatien_2);
@@ -67,7 +67,7 @@ public class explozieLaPas : MonoBehaviour
     void cad()
     {
         Destroy(transform.parent.gameObject, 0);
-        Destroy(st2.gameObject, 1);
+        Destroy(st2, 1);
 
 
         // Destroy is deferred to the end of the frame, so the pieces can still be reached here.

@@ -41,11 +41,11 @@ public class explozieLaPod : MonoBehaviour
     {
         Vector3 wwww = new Vector3(transform.position.x, transform.position.y + 1.5f, transform.position.z);
         Quaternion sss = transform.rotation;
-        gameObject.transform.parent.gameObject.transform.position = new Vector3(0, 0, 0);
-        ParticleSystem stars3 = (ParticleSystem)Instantiate(stars, wwww, sss);
+        transform.parent.position = new Vector3(0, 0, 0);
+        ParticleSystem stars3 = Instantiate(stars, wwww, sss);
 
 
-        st2 = (GameObject)Instantiate(stars2, wwww, sss);
+        st2 = Instantiate(stars2, wwww, sss);
         // Stored now so that cad can reach the debris rigidbodies after the delay.
         bones = st2.GetComponentsInChildren<Rigidbody>();
 
@@ -62,8 +62,8 @@ public class explozieLaPod : MonoBehaviour
     /// </summary>
     void cad()
     {
-        Destroy(gameObject.transform.parent.gameObject, 0f);
-        Destroy(st2.gameObject, 1f);
+        Destroy(transform.parent.gameObject, 0f);
+        Destroy(st2, 1f);
 
         foreach (Rigidbody r in bones)
         {

@@ -66,9 +66,9 @@ public class hit_enn_dog : MonoBehaviour
         {
             inert = 1;
 
-            GameObject new_part = (GameObject)Instantiate(particle4, transform.position, Quaternion.identity);
+            GameObject new_part = Instantiate(particle4, transform.position, Quaternion.identity);
 
-            Destroy(new_part.gameObject, 2f);
+            Destroy(new_part, 2f);
             Destroy(mesh_animated);
 
             // Retagging the sword stops it from matching "sword" checks afterwards.
@@ -82,9 +82,9 @@ public class hit_enn_dog : MonoBehaviour
         {
             inert = 2;
 
-            GameObject new_part = (GameObject)Instantiate(particle4, transform.position, Quaternion.identity);
+            GameObject new_part = Instantiate(particle4, transform.position, Quaternion.identity);
 
-            Destroy(new_part.gameObject, 2f);
+            Destroy(new_part, 2f);
             Destroy(mesh_animated);
             collision.gameObject.tag = "non_sword";
             // The sword_2 object is removed half a second later.
@@ -98,8 +98,8 @@ public class hit_enn_dog : MonoBehaviour
             if (once_hit == 0)
             {
                 inert = 1;
-                GameObject new_part = (GameObject)Instantiate(particle4, transform.position, Quaternion.identity);
-                Destroy(new_part.gameObject, 2f);
+                GameObject new_part = Instantiate(particle4, transform.position, Quaternion.identity);
+                Destroy(new_part, 2f);
                 Destroy(mesh_animated);
                 Destroy(collision.gameObject);
                 once_hit = 1;
@@ -153,7 +153,7 @@ public class hit_enn_dog : MonoBehaviour
             // texture, so the prefab must contain a child ego_mesh with a Renderer.
             if (once_oase == 0)
             {
-                ost2 = (GameObject)Instantiate(oasele, transform.position, Quaternion.identity);
+                ost2 = Instantiate(oasele, transform.position, Quaternion.identity);
 
                 ost2.transform.Find("ego_mesh").GetComponent<Renderer>().material.mainTexture = transform.parent.gameObject.GetComponent<zbb_dog>().myT;
 
@@ -207,7 +207,7 @@ public class hit_enn_dog : MonoBehaviour
 
             if (once_oase == 0)
             {
-                ost2 = (GameObject)Instantiate(oasele, transform.position, Quaternion.identity);
+                ost2 = Instantiate(oasele, transform.position, Quaternion.identity);
 
                 ost2.transform.Find("ego_mesh").GetComponent<Renderer>().material.mainTexture = transform.parent.gameObject.GetComponent<zbb_dog>().myT;
 

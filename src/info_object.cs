@@ -131,7 +131,7 @@ public class info_object : MonoBehaviour {
 	
 	GameObject.Find("01_manager_hud").GetComponent<manager_hud_script>().countdown_back();	
 	
-	GameObject trap = Instantiate(prefab_extract, transform.position, Quaternion.identity);	
+	Instantiate(prefab_extract, transform.position, Quaternion.identity);	
 
 	orientare_0.pauza = 2;
 	

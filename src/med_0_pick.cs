@@ -26,7 +26,7 @@ public class med_0_pick : MonoBehaviour
         {
             
             
-            GameObject instantiatedSound = Instantiate(prefabSound, transform.position, Quaternion.identity) as GameObject;
+            GameObject instantiatedSound = Instantiate(prefabSound, transform.position, Quaternion.identity);
             Destroy(instantiatedSound, 2.0f);
             
             

@@ -72,7 +72,7 @@ public class melee_ego : MonoBehaviour
                  
                 
                 // The blood effect spawns only for zombies, not for soldiers.
-                GameObject instantiatedImpact = Instantiate(pre2, transform.position, Quaternion.identity) as GameObject;
+                Instantiate(pre2, transform.position, Quaternion.identity);
                 
                 
                 
@@ -83,10 +83,10 @@ public class melee_ego : MonoBehaviour
                     prefabSound_0 = (GameObject)Resources.Load("impact_" + chose_action + "_sound", typeof(GameObject));
            
           
-                    GameObject instantiatedSound = Instantiate(prefabSound_0, transform.position, transform.rotation) as GameObject;
+                    GameObject instantiatedSound = Instantiate(prefabSound_0, transform.position, transform.rotation);
            
                     
-                    Destroy(instantiatedSound.gameObject, 2.0f);
+                    Destroy(instantiatedSound, 2.0f);
                 
                 
             }

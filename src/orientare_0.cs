@@ -64,7 +64,7 @@ public class orientare_0 : MonoBehaviour {
 			if (mode_hit == 1) {
 				if (atack == 2 && parametrii_ego.my_var_0 > 0) {
 					parametrii_ego.my_var_0 = parametrii_ego.my_var_0 - 1;
-					GameObject bullet = (GameObject)Instantiate(glont, shoot_dummie.transform.position, shoot_dummie.transform.rotation);
+					GameObject bullet = Instantiate(glont, shoot_dummie.transform.position, shoot_dummie.transform.rotation);
 					bullet.GetComponent<Rigidbody>().velocity = shoot_dummie.transform.forward * 60;
 					Destroy(bullet, 2f);
 				}

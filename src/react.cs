@@ -98,7 +98,7 @@ public class react : MonoBehaviour
     }
     void apari()
     {
-        GameObject muzzle = Instantiate(prefabMuzzle, to_shoot.position, to_shoot.rotation);
+        Instantiate(prefabMuzzle, to_shoot.position, to_shoot.rotation);
     }
 
     // FixedUpdate runs 50 times a second whatever the frame rate, so sec drops 100 a second
