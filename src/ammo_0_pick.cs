@@ -20,8 +20,8 @@ public class ammo_0_pick : MonoBehaviour {
 		
 		
 	if (collision.gameObject.tag == "ego") {
-	GameObject trap = Instantiate(prefabSound, transform.position, Quaternion.identity);	
-    Destroy (trap, 2.0f);		
+	GameObject instantiatedSound = Instantiate(prefabSound, transform.position, Quaternion.identity);	
+    Destroy (instantiatedSound, 2.0f);		
 		
 	if (onceV == 0) {
 		// Each pickup adds 5 ammo, capped at my_var_0_max; e.g. 8 with a max of 10 becomes 10.

@@ -11,7 +11,7 @@ public class enn_pawns_mini_move: MonoBehaviour
 	float                    distance;
 	int                        setAction;
 	int                  intervalAction;
-	env_contact     ffg1;
+	env_contact     contact;
 	int                    angle;
 	int                       angleAdd;
 	Vector3                  lDirection;
@@ -26,7 +26,7 @@ public class enn_pawns_mini_move: MonoBehaviour
 	int                     pause;
 	float                  biteDist;
 	float                      vitA;
-	GameObject                tobs;
+	GameObject                capsuleAnim;
 	Animator                  animator;
 	int                      once_rotate;
     public GameObject               mesh_agent;
@@ -41,9 +41,9 @@ public class enn_pawns_mini_move: MonoBehaviour
         
         // Needs a child "coll1" with env_contact, a "CapsuleAnim" under the parent, and a scene
         // object named "Capsule".
-        ffg1 = transform.Find("coll1").GetComponent<env_contact>();
+        contact = transform.Find("coll1").GetComponent<env_contact>();
        
-        tobs = transform.parent.Find("CapsuleAnim").gameObject;
+        capsuleAnim = transform.parent.Find("CapsuleAnim").gameObject;
         
         target = GameObject.Find("Capsule");     
         
@@ -142,7 +142,7 @@ public class enn_pawns_mini_move: MonoBehaviour
 		setAction = setAction - 1;
 		distance = Vector3.Distance(transform.position, target.transform.position);
 
-		tobs.transform.localEulerAngles = new Vector3(0,transform.localEulerAngles.y,0);
+		capsuleAnim.transform.localEulerAngles = new Vector3(0,transform.localEulerAngles.y,0);
 
 		dirLookEgo = target.transform.position - transform.parent.position;
 	    lDirection = (Quaternion.Euler(new Vector3(0,angle,0))*Vector3.forward);
@@ -167,7 +167,7 @@ public class enn_pawns_mini_move: MonoBehaviour
 
 		// A bump turns it around once. once_rotate blocks further flips until the next wander
 		// decision clears it.
-		if(ffg1.inPush ==1   &&   once_rotate == 0){
+		if(contact.inPush ==1   &&   once_rotate == 0){
 			spre = 0;
 			angle =  angle + 180; 
 			speedE = 0;
@@ -191,7 +191,7 @@ public class enn_pawns_mini_move: MonoBehaviour
               }           
 		   }     
 		   
-		   if (catre == 0 && ffg1.inPush == 0)
+		   if (catre == 0 && contact.inPush == 0)
 		   {
 		   spre = 0;
 		   // Integer range, so the turn is -80..79 degrees.
@@ -205,7 +205,7 @@ public class enn_pawns_mini_move: MonoBehaviour
 	    	if (catre == 1) 
              {
 
-     		if(ffg1.inPush == 0)
+     		if(contact.inPush == 0)
      		   {
      		   spre = 1;
 			   // Every value 1..9 gives the same result: face the target directly and push at four
@@ -225,7 +225,7 @@ public class enn_pawns_mini_move: MonoBehaviour
 
      		// While touching something with the target in sight, it faces the target and stands
      		// still.
-     		if(ffg1.inPush == 1)
+     		if(contact.inPush == 1)
      	      {
 			  spre = 1;
 		      fake = 0;

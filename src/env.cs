@@ -21,7 +21,7 @@ public class env : MonoBehaviour
     public GameObject link_lev;
     public int lives;
     private int once_active;
-    int dw;
+    int once_exit;
     private int once_alert_sound;
     public GameObject alertSound;
     public int sd_index;
@@ -63,7 +63,7 @@ public class env : MonoBehaviour
 
         if (collision.gameObject.tag == "ego_proxi")
         {
-            dw = 0;
+            once_exit = 0;
             proxi = 1;
 
         }
@@ -74,7 +74,7 @@ public class env : MonoBehaviour
         if (collision.gameObject.tag == "ego_proxi")
         {
 
-            dw = 0;
+            once_exit = 0;
             proxi = 1;
 
         }
@@ -84,12 +84,12 @@ public class env : MonoBehaviour
 
         if (collision.gameObject.tag == "ego_proxi")
         {
-            // dw is reset on every enter or stay, so each exit records the player's position once.
+            // once_exit is reset on every enter or stay, so each exit records the player's position once.
             // Throws if "test_respawn" or "ego" is absent.
-            if (dw == 0)
+            if (once_exit == 0)
             {
                 GameObject.Find("test_respawn").transform.position = GameObject.Find("ego").transform.position;
-                dw = 1;
+                once_exit = 1;
             }
             proxi = 0;
 

@@ -14,8 +14,8 @@ public class explozieLaImpact : MonoBehaviour
 	void Start () {
 
 
-		GameObject g = Resources.Load("death_smoke", typeof(GameObject)) as GameObject;
-		stars = g.GetComponent<ParticleSystem>();
+		GameObject prefab_fum = Resources.Load("death_smoke", typeof(GameObject)) as GameObject;
+		stars = prefab_fum.GetComponent<ParticleSystem>();
 
 		stars2 = Resources.Load("bucati", typeof(GameObject)) as GameObject;
 		
@@ -44,9 +44,9 @@ public class explozieLaImpact : MonoBehaviour
 
 
 		// Effects spawn 1.5 units above the struck object, for example y 2 gives y 3.5.
-		Vector3 kk=new Vector3(transform.position.x,transform.position.y+1.5f,transform.position.z);
+		Vector3 pozitia=new Vector3(transform.position.x,transform.position.y+1.5f,transform.position.z);
 
-		var rotatien_2=transform.rotation;
+		var rotatia=transform.rotation;
 
 		// The object is moved to the origin rather than destroyed, after its position and rotation
 		// are read.
@@ -55,13 +55,13 @@ public class explozieLaImpact : MonoBehaviour
 
 		if (aim_text) Destroy(aim_text,0);
 
-		var pp=Instantiate(stars,kk,rotatien_2);
-		 st2=Instantiate (stars2, kk, rotatien_2);
+		var fum=Instantiate(stars,pozitia,rotatia);
+		 st2=Instantiate (stars2, pozitia, rotatia);
 
 
 		// Every Rigidbody piece must also have a Collider, or cad throws.
 		bones = st2.GetComponentsInChildren<Rigidbody>();
-		Destroy (pp.gameObject, 5);
+		Destroy (fum.gameObject, 5);
 
 		Invoke ("cad", 0);
 	} 

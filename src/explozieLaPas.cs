@@ -14,8 +14,8 @@ public class explozieLaPas : MonoBehaviour
 	void Start () {
 
 
-		GameObject g = Resources.Load("death_smoke", typeof(GameObject)) as GameObject;
-		stars = g.GetComponent<ParticleSystem>();
+		GameObject prefab_fum = Resources.Load("death_smoke", typeof(GameObject)) as GameObject;
+		stars = prefab_fum.GetComponent<ParticleSystem>();
 
 		stars2 = Resources.Load("pod_broke", typeof(GameObject)) as GameObject;
 
@@ -45,20 +45,20 @@ public class explozieLaPas : MonoBehaviour
 	public void la_impact(){
 
 
-		Vector3 kk=new Vector3(transform.position.x,transform.position.y+1.5f,transform.position.z);
+		Vector3 pozitia=new Vector3(transform.position.x,transform.position.y+1.5f,transform.position.z);
 
-		var rotatien_2=transform.rotation;
+		var rotatia=transform.rotation;
 
 		// Moves the parent away, so this object must have one.
 		transform.parent.position=new Vector3(0,0,0);
 
 
-		var pp=Instantiate(stars,kk,rotatien_2);
-		 st2=Instantiate (stars2, kk, rotatien_2);
+		var fum=Instantiate(stars,pozitia,rotatia);
+		 st2=Instantiate (stars2, pozitia, rotatia);
 
 
 		bones = st2.GetComponentsInChildren<Rigidbody>();
-		Destroy (pp.gameObject, 5);
+		Destroy (fum.gameObject, 5);
 
 		// After 2.5 seconds cad removes the bridge and its debris.
 		Invoke ("cad", 2.5f);

@@ -12,8 +12,8 @@ public class explozieLaPod : MonoBehaviour
     // Use this for initialization
     void Start()
     {
-        GameObject fisiere = (GameObject)Resources.Load("death_smoke", typeof(GameObject));
-        stars = fisiere.GetComponent<ParticleSystem>();
+        GameObject prefab_fum = (GameObject)Resources.Load("death_smoke", typeof(GameObject));
+        stars = prefab_fum.GetComponent<ParticleSystem>();
         stars2 = (GameObject)Resources.Load("bucati", typeof(GameObject));
     }
 
@@ -39,17 +39,17 @@ public class explozieLaPod : MonoBehaviour
     /// </summary>
     public void la_impact()
     {
-        Vector3 wwww = new Vector3(transform.position.x, transform.position.y + 1.5f, transform.position.z);
-        Quaternion sss = transform.rotation;
+        Vector3 pozitia = new Vector3(transform.position.x, transform.position.y + 1.5f, transform.position.z);
+        Quaternion rotatia = transform.rotation;
         transform.parent.position = new Vector3(0, 0, 0);
-        ParticleSystem stars3 = Instantiate(stars, wwww, sss);
+        ParticleSystem fum = Instantiate(stars, pozitia, rotatia);
 
 
-        st2 = Instantiate(stars2, wwww, sss);
+        st2 = Instantiate(stars2, pozitia, rotatia);
         // Stored now so that cad can reach the debris rigidbodies after the delay.
         bones = st2.GetComponentsInChildren<Rigidbody>();
 
-        Destroy(stars3.gameObject, 5f);
+        Destroy(fum.gameObject, 5f);
         Invoke("cad", 2.5f);
 
 

@@ -36,8 +36,8 @@ public class points_0_pick : MonoBehaviour {
 	if (collision.gameObject.tag == "ego") {
 	// The sound plays on every player entry, even after the objective is taken; each instance is
 	// removed after 2 s.
-	GameObject trap = Instantiate(prefabSound, transform.position, Quaternion.identity);	
-    Destroy (trap, 2.0f);		
+	GameObject instantiatedSound = Instantiate(prefabSound, transform.position, Quaternion.identity);	
+    Destroy (instantiatedSound, 2.0f);		
 		
 	if (onceV == 0) {
 	 // Lets the info_object end zone complete the level.

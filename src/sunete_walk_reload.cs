@@ -8,14 +8,14 @@ public class sunete_walk_reload : MonoBehaviour
 
     public int onS;
     
-    Trg dfg;
+    Trg senseB;
 
     void Start ()
     {
         
         pasi = 0;
         
-        dfg = GameObject.Find("SenseB").GetComponent<Trg>();
+        senseB = GameObject.Find("SenseB").GetComponent<Trg>();
         
        
         
