@@ -50,7 +50,7 @@ public class enn_pawns_mini_move: MonoBehaviour
         // The integer range excludes 60, so intarz is 20..59. The decision interval is then
         // 361..400 frames, e.g. 30 gives 390 frames and vit 30.
         intarz = Random.Range(20,60);       
-        intervalAction = 420 - (1*intarz);    
+        intervalAction = 420 - intarz;    
         setAction = intervalAction;    
         vit = intarz;  
         vitA = 0.8f;

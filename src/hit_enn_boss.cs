@@ -87,7 +87,7 @@ public class hit_enn_boss : MonoBehaviour
 
 
     /// <summary>
-    /// Clears once when a bullet of either tag leaves, so the next bullet starts from zero.
+    /// Clears once when a bullet of either tag leaves.
     /// </summary>
     void OnTriggerExit(Collider collision)
     {
@@ -104,7 +104,7 @@ public class hit_enn_boss : MonoBehaviour
     // Update is called once per frame
     void Update()
     {
-        // Inert is set from outside. From that point, four frames push to_hit with two impulses of
+        // Inert is set once vieti runs out. From that point, four frames push to_hit with two impulses of
         // 30 (up and along bullet), and the fifth frame destroys this object. Example:
         // force_active 0 gives pushes at 1 to 4 and removal at 5. The parent needs zbb_boss and
         // mesh_animated needs bones_bs_control.

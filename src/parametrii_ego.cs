@@ -64,7 +64,7 @@ public class parametrii_ego : MonoBehaviour
    
             my_var_2 = 0;
     
-            my_var_3 = 100;
+            my_var_3 = my_var_3_max;
     
             my_var_4 = 0;
     
@@ -84,7 +84,7 @@ public class parametrii_ego : MonoBehaviour
    
             my_var_2 = 0;
     
-            my_var_3 = 100;
+            my_var_3 = my_var_3_max;
     
             my_var_4 = 0;
     
