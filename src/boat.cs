@@ -2,14 +2,9 @@ using UnityEngine;
 
 public class boat : MonoBehaviour
 {
-	public float px;
-	public float py;
 	public float pz;
-	public float onceMove;
 	public float edge_up;
 	public float edge_down;
-	public float rata;
-	public float viteza;
 
 	/// <summary>
 	/// Set by the crane buttons, "mergi_la_stanga" with pz 2 or "mergi_la_dreapta" with pz -2; it

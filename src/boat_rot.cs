@@ -2,14 +2,7 @@ using UnityEngine;
 
 public class boat_rot : MonoBehaviour
 {
-	public float px;
 	public float py;
-	public float pz;
-	public float onceMove;
-	public float edge_up;
-	public float edge_down;
-	public float rata;
-	public float viteza;
 
 	float eotY_ini;
 	float eotY;

@@ -2,16 +2,12 @@ using UnityEngine;
 
 public class boat_vert : MonoBehaviour
 {
-	public float px;
-	public float py;
-	public float pz;
 	/// <summary>
 	/// 0 while a crane button is held, 1 holds the platform where it is.
 	/// </summary>
 	public float onceMove;
 	public float edge_up;
 	public float edge_down;
-	public float rata;
 	public float viteza;
 
 	float eotY_ini;
